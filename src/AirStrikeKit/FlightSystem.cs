@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace AirStrikeKit
+{
+    /// <summary>
+    /// The plane's flight component that FlightOnDead requires.
+    /// </summary>
+    public class FlightSystem : MonoBehaviour
+    {
+    }
+}
