@@ -17,15 +17,13 @@ namespace Selbevo
                 // first today makes the other see an old day.
                 if (!PlayerPrefs.GetString("AllDay").Contains(System.DateTime.Now.ToLongDateString().ToString()))
                 {
-                    var str2 = PlayerPrefs.GetString("AllDay");
-                    PlayerPrefs.SetString("AllDay",str2+'/'+System.DateTime.Now.ToLongDateString().ToString());
+                    PlayerPrefs.SetString("AllDay",PlayerPrefs.GetString("AllDay")+'/'+System.DateTime.Now.ToLongDateString().ToString());
                 }
                 // Reading this property has side effects: each read that passes adds one, so
                 // counts 0 to 5 pass and the sixth read onward returns false for the day.
                 if (PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString())<6)
                 {
-                    var num1 = PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString());
-                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString(),num1+1);
+                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString(),PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString())+1);
                     return true;
                 }
                 return false;
@@ -41,8 +39,7 @@ namespace Selbevo
                 // One revive per local calendar day: only the first read returns true.
                 if (PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString()+"ReLife")<1)
                 {
-                    var num1 = PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString()+"ReLife");
-                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString()+"ReLife", num1+1);
+                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString()+"ReLife", PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString()+"ReLife")+1);
                     Debug.LogError("真");
                     return true;
                 }
@@ -63,8 +60,7 @@ namespace Selbevo
                 // called.
                 if (id==1)
                 {
-                    var num1 = PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString()+"AllDay");
-                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString()+"AllDay", num1+1);
+                    PlayerPrefs.SetInt(System.DateTime.Now.ToLongDateString().ToString()+"AllDay", PlayerPrefs.GetInt(System.DateTime.Now.ToLongDateString().ToString()+"AllDay")+1);
                     Debug.LogError("真+调用并计数");
                 }
                 return true;
@@ -104,8 +100,7 @@ namespace Selbevo
         {
             if (!PlayerPrefs.GetString("AllDay").Contains(System.DateTime.Now.ToLongDateString().ToString()))
             {
-                var str2 = PlayerPrefs.GetString("AllDay");
-                PlayerPrefs.SetString("AllDay", str2 + '/' + System.DateTime.Now.ToLongDateString().ToString());
+                PlayerPrefs.SetString("AllDay", PlayerPrefs.GetString("AllDay") + '/' + System.DateTime.Now.ToLongDateString().ToString());
                 return true;
             }
             return false;
